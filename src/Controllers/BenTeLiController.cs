@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Web.Http;
+
+namespace WindApi.Controllers
+{
+    /// <summary>
+    /// Scaffolded Web API controller: every action returns fixed placeholder values and reads no
+    /// data.
+    /// </summary>
+    public class BenTeLiController : ApiController
+    {
+        // GET api/<controller>
+        public IEnumerable<string> Get()
+        {
+            return new string[] { "value1", "value2" };
+        }
+
+        // GET api/<controller>/5
+        public string Get(int id)
+        {
+            return "value";
+        }
+
+        // POST api/<controller>
+        public void Post([FromBody]string value)
+        {
+        }
+
+        // PUT api/<controller>/5
+        public void Put(int id, [FromBody]string value)
+        {
+        }
+
+        // DELETE api/<controller>/5
+        public void Delete(int id)
+        {
+        }
+    }
+}

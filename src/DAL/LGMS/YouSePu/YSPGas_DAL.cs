@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using WindApi.Models.LGMS.YouSePu;
+
+namespace WindApi.DAL.LGMS.YouSePu
+{
+    public class YSPGas_DAL
+    {
+        /// <summary>
+        /// Loads every gas row with no filter.
+        /// </summary>
+        internal List<YSP_Gas> GetAll()
+        {
+            using (var context = new YSPContext())
+            {
+                return context.YSP_Gas.ToList();
+            }
+        }
+    }
+}

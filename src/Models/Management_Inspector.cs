@@ -1,0 +1,34 @@
+namespace WindApi.Models
+{
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    
+    /// <summary>
+    /// Inspector record; all fields are optional.
+    /// </summary>
+    public class Management_Inspector
+    {
+        public int Id { get; set; }
+        [StringLength(50)]
+        public string Name { get; set; }
+        [StringLength(50)]
+        public string Company { get; set; }
+        /// <summary>
+        /// Phone is an int, so leading zeros are lost and numbers above 2147483647 do not fit.
+        /// </summary>
+        public Nullable<int> TelePhone { get; set; }
+        [StringLength(50)]
+        public string Email { get; set; }
+        [StringLength(50)]
+        public string Duty { get; set; }
+        /// <summary>
+        /// Null is kept distinct from false.
+        /// </summary>
+        public Nullable<bool> IsOutside { get; set; }
+        [Column(TypeName = "date")]
+        public Nullable<System.DateTime> CreateTime { get; set; }
+        [StringLength(50)]
+        public string Creator { get; set; }
+    }
+}
