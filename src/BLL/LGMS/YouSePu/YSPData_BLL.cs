@@ -1,4 +1,3 @@
-using BTL.Common;
 using System;
 using System.Collections.Generic;
 using WindApi.DAL.LGMS.YouSePu;

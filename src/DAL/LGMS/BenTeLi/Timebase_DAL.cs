@@ -7,7 +7,6 @@ using WindApi.DAL;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data.Entity.Infrastructure;
-using WindApi.Common;
 using System.Data;
 using WindApi.DAL.LGMS.BenTeLi;
 

@@ -1,0 +1,7 @@
+namespace WindApi.Models
+{
+    public class App_TurbineSettiing
+    {
+        public int Id { get; set; }
+    }
+}
