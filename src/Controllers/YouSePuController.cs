@@ -12,7 +12,7 @@ namespace WindApi.Controllers
 {
     public class YouSePuController : ApiController
     {
-        public HttpResponseMessage Get(int? deviceid) 
+        public HttpResponseMessage Get(int? deviceid = null) 
         {
             // Without a device id, device 1 is used, so callers always get one device's readings.
             if (!deviceid.HasValue) 

@@ -12,6 +12,10 @@ namespace WindApi.DAL.LGMS.YouSePu
         {
             using (var context = new YSPContext())
             {
+                // The record is serialised after the context is disposed, so its collections must not
+                // load lazily.
+                context.Configuration.LazyLoadingEnabled = false;
+
                 // The device id is ignored; this returns the newest row of the whole table, or
                 // null when it is empty.
                 return context.YSP_Data.OrderByDescending(d => d.DataID).FirstOrDefault();

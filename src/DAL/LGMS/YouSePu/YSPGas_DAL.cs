@@ -14,6 +14,9 @@ namespace WindApi.DAL.LGMS.YouSePu
         {
             using (var context = new YSPContext())
             {
+                // The gases are serialised after the context is disposed.
+                context.Configuration.LazyLoadingEnabled = false;
+
                 return context.YSP_Gas.ToList();
             }
         }
