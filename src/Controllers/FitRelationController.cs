@@ -32,10 +32,11 @@ namespace WindApi.Controllers
             var sql = new SQLiteHelper();
             var list = sql.GetDataTime(queryId);
             var timeList = new List<string>();
-            // list[0] is the start and list[1] the end. Steps one month at a time, e.g. 2019-11-01
-            // to 2020-01-15 gives "2019-11", "2019-12", "2020-01". A start after the end gives an
-            // empty list.
-            for (DateTime dt= Convert.ToDateTime(list[0]);dt<=Convert.ToDateTime(list[1]);dt=dt.AddMonths(1))
+            // list[0] is the start and list[1] the end. Steps one month at a time from the first day
+            // of the start's month, e.g. 2019-11-20 to 2020-01-15 gives "2019-11", "2019-12",
+            // "2020-01". A start after the end gives an empty list.
+            DateTime start = Convert.ToDateTime(list[0]);
+            for (DateTime dt= new DateTime(start.Year, start.Month, 1);dt<=Convert.ToDateTime(list[1]);dt=dt.AddMonths(1))
             {
                 var monthStr = dt.ToString("yyyy-MM");
                 timeList.Add(monthStr);
