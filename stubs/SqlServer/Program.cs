@@ -74,7 +74,7 @@ class Session
                 Send(0x04, w.ToArray());
             }
         }
-        catch (Exception e) when (e is IOException || e is InvalidDataException || e is SocketException)
+        catch (Exception e)
         {
             Console.Error.WriteLine("connection closed: " + e.Message);
         }
