@@ -23,16 +23,17 @@ namespace WindApi.WindCalc
         public List<DataPoint> GetPsdByTimeAndTurid(DateTime startTime, DateTime endTime, int turbineId, string blad)
         {
             PropertyInfo column = typeof(Data_PSD).GetProperty(blad, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            var rows = new PowerSpectralDensity().GetPsdByTimeAndTurid(startTime, endTime, turbineId)
-                .Where(r => r.ts.HasValue && column.GetValue(r) != null).OrderBy(r => r.ts).ToList();
+            var samples = new PowerSpectralDensity().GetPsdByTimeAndTurid(startTime, endTime, turbineId)
+                .Select(r => new { r.ts, value = (double?)column.GetValue(r) })
+                .Where(s => s.ts.HasValue && s.value.HasValue).OrderBy(s => s.ts).ToList();
             var result = new List<DataPoint>();
-            int n = rows.Count;
+            int n = samples.Count;
             if (n < 2)
             {
                 return result;
             }
-            double fs = (n - 1) / (rows[n - 1].ts.Value - rows[0].ts.Value).TotalSeconds;
-            Complex[] spectrum = rows.Select(r => new Complex((double)column.GetValue(r), 0)).ToArray();
+            double fs = (n - 1) / (samples[n - 1].ts.Value - samples[0].ts.Value).TotalSeconds;
+            Complex[] spectrum = samples.Select(s => new Complex(s.value.Value, 0)).ToArray();
             Fourier.Forward(spectrum, FourierOptions.Matlab);
             for (int k = 0; k <= n / 2; k++)
             {

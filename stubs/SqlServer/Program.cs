@@ -242,7 +242,7 @@ class Session
         long changes = -1;
         try
         {
-            store.Run(sql, parameters ?? new Dictionary<string, object>(), (columns, rows, changed) =>
+            store.Run(sql, parameters, (columns, rows, changed) =>
             {
                 if (columns == null)
                 {
