@@ -41,9 +41,10 @@ def test_power_curves_are_listed():
     rows("WindFramSystem", "Data_PowerCurve", dict(Id=1, PowerName="A", Creator="li", CreationTime="2019-11-05"),
          dict(Id=2, PowerName="B", Creator="wang"))
 
-    assert get_json("api/PowerCurve/Get", "POST") == [
-        {"Id": 1, "PowerName": "A", "Creator": "li", "CreationTime": "2019-11-05T00:00:00"},
-        {"Id": 2, "PowerName": "B", "Creator": "wang", "CreationTime": None}]
+    for method in ("POST", "GET"):
+        assert get_json("api/PowerCurve/Get", method) == [
+            {"Id": 1, "PowerName": "A", "Creator": "li", "CreationTime": "2019-11-05T00:00:00"},
+            {"Id": 2, "PowerName": "B", "Creator": "wang", "CreationTime": None}]
 
 
 def test_latest_oil_data_comes_with_its_readings():
@@ -113,8 +114,10 @@ def test_fit_for_one_turbine_follows_points_on_a_polynomial():
 
 
 def test_fits_by_month_take_each_month_listed():
+    # Each month from midnight on its first day to ten to midnight on its last.
+    days = {m: (*range(1, 8), last) for m, last in ((10, 31), (11, 30), (12, 31))}
     stored_query()
-    turbine_data(*[(1, f"2019-{m}-{d:02d} 10:00:00", d, m * d) for m in (10, 11, 12) for d in range(2, 8)],
+    turbine_data(*[(1, f"2019-{m}-{d:02d} {'00:00:00' if d == 1 else '23:50:00'}", d, m * d) for m in days for d in days[m]],
                  (2, "2019-11-03 10:00:00", 3, 500))
 
     result = get_json("api/FitRelation/GetMultiTimeData?queryId=1&x_param=WindSpeed&y_param=ActivePower"
@@ -122,8 +125,8 @@ def test_fits_by_month_take_each_month_listed():
 
     assert sorted(result) == ["2019-11", "2019-12"]
     for month, factor in (("2019-11", 11), ("2019-12", 12)):
-        assert [(p["X_Data"], p["Y_Data"]) for p in result[month]["points"]] == [(d, factor * d) for d in range(2, 8)]
-        assert [round(p["Y_Data"], 6) for p in result[month]["fitting"]] == [factor * d for d in range(2, 8)]
+        assert [(p["X_Data"], p["Y_Data"]) for p in result[month]["points"]] == [(d, factor * d) for d in days[factor]]
+        assert [round(p["Y_Data"], 6) for p in result[month]["fitting"]] == [factor * d for d in days[factor]]
 
 
 def test_relation_curve_gives_the_raw_pairs_of_turbine_1():
@@ -133,7 +136,7 @@ def test_relation_curve_gives_the_raw_pairs_of_turbine_1():
 
     result = get_json("api/RelationCurve/GetRelationCurveData?queryId=1&title=t&x_param=WindSpeed&y_param=ActivePower")
 
-    assert result["Data"] == [{"X_Data": 5.0, "Y_Data": 300.0}, {"X_Data": 7.0, "Y_Data": 900.0}]
+    assert result == [{"X_Data": 5.0, "Y_Data": 300.0}, {"X_Data": 7.0, "Y_Data": 900.0}]
 
 
 def test_unknown_column_fails_and_the_next_request_works():
@@ -143,7 +146,7 @@ def test_unknown_column_fails_and_the_next_request_works():
     status, body = request("GET", "api/RelationCurve/GetRelationCurveData?queryId=1&title=t&x_param=Nope&y_param=ActivePower")
     assert status == 500 and "SqlException" in body
 
-    assert get_json("api/RelationCurve/GetRelationCurveData?queryId=1&title=t&x_param=WindSpeed&y_param=ActivePower")["Data"] == [
+    assert get_json("api/RelationCurve/GetRelationCurveData?queryId=1&title=t&x_param=WindSpeed&y_param=ActivePower") == [
         {"X_Data": 5.0, "Y_Data": 300.0}]
 
 
@@ -159,7 +162,7 @@ def test_spectra_peak_at_each_turbine_sine_in_request_order():
     rows("WindFramSystem", "Data_PSD", *records)
 
     result = get_json("api/FrequencyDomainAnalysis/GetPsdByTimeAndTurid?startTime=2019-11-01T00:00:00"
-                      "&endTime=2019-11-01T01:00:00&turbineId=2,1&blad=accfa")["Data"]
+                      "&endTime=2019-11-01T01:00:00&turbineId=2,1&blad=accfa")
 
     assert [r["turbineId"] for r in result] == [2, 1]
     for spectrum, frequency in zip(result, (0.5, 1.0)):
@@ -172,7 +175,9 @@ def test_distribution_shares_of_the_values_in_bins():
     values = [0, 0, 1, 4, 9, 9, 9, 10, None]
     rows("SiteData", "t_TurbDataGeneric",
          *[dict(NodeID=1, TStampOfMidPoint=f"2019-11-01 10:{i:02d}:00", WindSpeed=v) for i, v in enumerate(values)],
-         dict(NodeID=2, TStampOfMidPoint="2019-11-01 10:00:00", WindSpeed=50))
+         dict(NodeID=2, TStampOfMidPoint="2019-11-01 10:00:00", WindSpeed=50),
+         # After the controller's window, which ends on 2019-12-10: left out.
+         dict(NodeID=1, TStampOfMidPoint="2019-12-11 00:00:00", WindSpeed=50))
 
     result = get_json("api/ParamDistribution/Get?param=WindSpeed&bin=10&turbineId=1")
 

@@ -1,8 +1,10 @@
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Web.Http;
 using System.Web.Mvc;
 using WindApi.Helper;
@@ -21,7 +23,7 @@ namespace WindApi.Controllers
         /// turbineId is comma-separated. One PSD series per id comes back in request order, and a
         /// non-numeric id throws FormatException from Convert.ToInt32.
         /// </summary>
-        public JsonResult GetPsdByTimeAndTurid(DateTime startTime, DateTime endTime, string turbineId, string blad)
+        public HttpResponseMessage GetPsdByTimeAndTurid(DateTime startTime, DateTime endTime, string turbineId, string blad)
         {
             string[] tids = turbineId.Split(',');
             List<PSD_3D_Point> list = new List<PSD_3D_Point>();
@@ -33,15 +35,10 @@ namespace WindApi.Controllers
                     list.Add(data);
                 }
             }
-            // MaxJsonLength is raised to int.MaxValue because spectra for several turbines can
-            // exceed the serializer's default limit.
-            return new JsonResult
-            {
-                Data = list,
-                JsonRequestBehavior = JsonRequestBehavior.AllowGet,
-                MaxJsonLength = int.MaxValue,
-                ContentType = "application/json"
-            };
+            // Serialised by hand, as the other controllers do: Json.NET has no length limit for
+            // spectra of several turbines.
+            var res = JsonConvert.SerializeObject(list);
+            return new HttpResponseMessage { Content = new StringContent(res, Encoding.UTF8, "application/json") };
         }
 
     }

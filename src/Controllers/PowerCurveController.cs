@@ -26,10 +26,11 @@ namespace WindApi.Controllers
 
         }
 
+        [System.Web.Http.HttpGetAttribute]
         [System.Web.Http.HttpPostAttribute]
         public HttpResponseMessage Get()
         {
-            // Returns every stored power curve as JSON.
+            // Returns every stored power curve as JSON, to a GET or a POST.
             var list = new PowerCurve_DAL().GetPowerList();
 
             var res = JsonConvert.SerializeObject(list);

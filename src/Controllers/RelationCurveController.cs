@@ -1,4 +1,6 @@
+using Newtonsoft.Json;
 using System.Net.Http;
+using System.Text;
 using System.Web.Http;
 using System.Web.Mvc;
 using WindApi.Helper;
@@ -8,17 +10,12 @@ namespace WindApi.Controllers
 {
     public class RelationCurveController : ApiController
     {
-        public JsonResult GetRelationCurveData(int queryId, string title, string x_param, string y_param)
+        public HttpResponseMessage GetRelationCurveData(int queryId, string title, string x_param, string y_param)
         {
             // Raw x/y pairs for queryId with no fitting applied. The last argument is always "1".
             var turbData = new SQLiteHelper().GetTurbData(queryId, x_param, y_param,"1");
-            return new JsonResult
-            {
-                Data = turbData,
-                JsonRequestBehavior = JsonRequestBehavior.AllowGet,
-                MaxJsonLength = int.MaxValue,
-                ContentType = "application/json"
-            };
+            var res = JsonConvert.SerializeObject(turbData);
+            return new HttpResponseMessage { Content = new StringContent(res, Encoding.UTF8, "application/json") };
 
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Web;
 using System.Data;
 using System.Data.SqlClient;
@@ -111,10 +112,10 @@ namespace WindApi.Helper
         /// <returns>日期块查询结果(List<%%.DataPoint>格式)</returns>
         public List<DataPoint> GetMultiTimeData(int queryId,string x_param,string y_param,string time,string turbineId)
         {
-            // Example: a time on the 1st of a 31-day month gives an end of midnight on the 31st,
-            // and both bounds are exclusive.
+            // Example: a time on the 1st of a month gives the whole month, from its first instant
+            // up to, not including, midnight on the 1st of the next.
             DateTime strartTime = Convert.ToDateTime(time);
-            DateTime endTime = Convert.ToDateTime(time).AddMonths(1).AddDays(-1);
+            DateTime endTime = Convert.ToDateTime(time).AddMonths(1);
             List<DataPoint> resultDate = new List<DataPoint>();
             DataQuery_DAL dalDQ = new DataQuery_DAL();
             Data_Query dataQueryEntity = dalDQ.GetDataQueryEntity(queryId);
@@ -125,7 +126,7 @@ namespace WindApi.Helper
             {
                 // The filter is appended inside the subquery, so the stored query must end in a
                 // WHERE clause that can take AND.
-                string sqlString = "SELECT " + QuoteIdentifier(x_param) + "," + QuoteIdentifier(y_param) + " FROM (" + dataQueryEntity.QueryStatements + " AND  TStampOfMidPoint>@startTime AND TStampOfMidPoint<@endTime and NodeID=@turbineId) AS  A  WHERE TStampOfMidPoint>@startTime AND TStampOfMidPoint<@endTime AND NodeID=@turbineId";
+                string sqlString = "SELECT " + QuoteIdentifier(x_param) + "," + QuoteIdentifier(y_param) + " FROM (" + dataQueryEntity.QueryStatements + " AND  TStampOfMidPoint>=@startTime AND TStampOfMidPoint<@endTime and NodeID=@turbineId) AS  A  WHERE TStampOfMidPoint>=@startTime AND TStampOfMidPoint<@endTime AND NodeID=@turbineId";
                 using (SqlCommand command = new SqlCommand(sqlString, connection))
                 {
                     command.Parameters.AddWithValue("@startTime", strartTime);
@@ -166,7 +167,7 @@ namespace WindApi.Helper
         {
             // Same month window as GetMultiTimeData.
             DateTime strartTime = Convert.ToDateTime(time);
-            DateTime endTime = Convert.ToDateTime(time).AddMonths(1).AddDays(-1);
+            DateTime endTime = Convert.ToDateTime(time).AddMonths(1);
             List<DataPoint> resultDate = new List<DataPoint>();
             DataQuery_DAL dalDQ = new DataQuery_DAL();
             Data_Query dataQueryEntity = dalDQ.GetDataQueryEntity(queryId);
@@ -177,7 +178,7 @@ namespace WindApi.Helper
             {
                 // Unlike GetMultiTimeData, filters only outside the subquery, so the stored query
                 // needs no WHERE clause.
-                string sqlString = "SELECT " + QuoteIdentifier(x_param) + "," + QuoteIdentifier(y_param) + " FROM (" + dataQueryEntity.QueryStatements + ") AS  A  WHERE TStampOfMidPoint>@startTime AND TStampOfMidPoint<@endTime AND NodeID=@turbineId";
+                string sqlString = "SELECT " + QuoteIdentifier(x_param) + "," + QuoteIdentifier(y_param) + " FROM (" + dataQueryEntity.QueryStatements + ") AS  A  WHERE TStampOfMidPoint>=@startTime AND TStampOfMidPoint<@endTime AND NodeID=@turbineId";
                 using (SqlCommand command = new SqlCommand(sqlString, connection))
                 {
                     command.Parameters.AddWithValue("@startTime", strartTime);
@@ -212,16 +213,18 @@ namespace WindApi.Helper
             // Field is bracket-quoted; turbineId is an int, so it can be concatenated directly.
             string quotedField = QuoteIdentifier(field);
             // Groups by timestamp so each time appears once, using MIN for each column, and reads
-            // the rows back through a temp table.
-            string queryString = "SELECT  MIN(NodeID) AS NodeID,MIN(TStampOfMidPoint) AS TStampOfMidPoint,MIN("+quotedField+") AS "+ quotedField + " INTO[#ttfisher_TurbData] FROM [SiteData].[dbo].[t_TurbDataGeneric]  WHERE NodeID =" + turbineId.ToString()+ " AND(TStampOfMidPoint is not null)"+
+            // the rows back through a temp table. Both ends of the time window are inclusive.
+            string queryString = "SELECT  MIN(NodeID) AS NodeID,MIN(TStampOfMidPoint) AS TStampOfMidPoint,MIN("+quotedField+") AS "+ quotedField + " INTO[#ttfisher_TurbData] FROM [SiteData].[dbo].[t_TurbDataGeneric]  WHERE NodeID =" + turbineId.ToString()+ " AND(TStampOfMidPoint is not null) AND TStampOfMidPoint>=@startTime AND TStampOfMidPoint<=@endTime"+
                                 "  GROUP BY TStampOfMidPoint; SELECT * FROM [#ttfisher_TurbData]";
             List<DataPoint> resultData = new List<DataPoint>();
       
-            // Always reads the local SiteData database, not the configured data origin.
-            using (SqlConnection connection=new SqlConnection("data source=.;initial catalog=SiteData;user id=sa;password=YOUR_PASSWORD"))
+            // Reads the SiteData database of the SiteData connection string in Web.config.
+            using (SqlConnection connection=new SqlConnection(ConfigurationManager.ConnectionStrings["SiteData"].ConnectionString))
             {
                 using (SqlCommand command=new SqlCommand(queryString,connection))
                 {
+                    command.Parameters.AddWithValue("@startTime", stratTime);
+                    command.Parameters.AddWithValue("@endTime", endTime);
                     using (SqlDataAdapter adapter=new SqlDataAdapter())
                     {
                         connection.Open();

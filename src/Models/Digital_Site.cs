@@ -12,7 +12,7 @@ namespace WindApi.Models
         [StringLength(50)]
         public string Area { get; set; }
         /// <summary>
-        /// ZipCode and Phone are ints, so leading zeros are dropped and long numbers overflow.
+        /// ZipCode is an int, so leading zeros are dropped.
         /// </summary>
         public Nullable<int> ZipCode { get; set; }
         /// <summary>
@@ -24,7 +24,8 @@ namespace WindApi.Models
         public string Longitude { get; set; }
         [StringLength(50)]
         public string OperationsStaff { get; set; }
-        public Nullable<int> Phone { get; set; }
+        [StringLength(50)]
+        public string Phone { get; set; }
         [StringLength(50)]
         public string Mail { get; set; }
         /// <summary>

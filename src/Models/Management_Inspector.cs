@@ -15,9 +15,10 @@ namespace WindApi.Models
         [StringLength(50)]
         public string Company { get; set; }
         /// <summary>
-        /// Phone is an int, so leading zeros are lost and numbers above 2147483647 do not fit.
+        /// Phone is text, so leading zeros and eleven-digit mobile numbers are kept.
         /// </summary>
-        public Nullable<int> TelePhone { get; set; }
+        [StringLength(50)]
+        public string TelePhone { get; set; }
         [StringLength(50)]
         public string Email { get; set; }
         [StringLength(50)]

@@ -17,10 +17,9 @@ namespace WindApi.DAL.LGMS.BenTeLi
                 // array yields an empty result.
                 var data = context.Spectrum.Where(t => entityIds.Contains(t.entity_id));
 
-                // Keeps each spectrum whose sample_time equals the newest sample_time in Trend for
-                // the same entity_id, not the newest in Spectrum, so a point with no spectrum at
-                // that time returns nothing.
-                var list = data.Where(t1 => t1.sample_time == context.Trend.Where(t2 => t2.entity_id == t1.entity_id).Max(t => t.sample_time)).ToList();
+                // Keeps each spectrum whose sample_time equals the newest sample_time in Spectrum
+                // for the same entity_id.
+                var list = data.Where(t1 => t1.sample_time == context.Spectrum.Where(t2 => t2.entity_id == t1.entity_id).Max(t => t.sample_time)).ToList();
 
                 return list;
             }

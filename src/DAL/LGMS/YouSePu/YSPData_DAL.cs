@@ -32,8 +32,10 @@ namespace WindApi.DAL.LGMS.YouSePu
                 // The window is anchored to the newest row's receive time, not the clock, so a
                 // stalled analyser still yields its last hours of data.
                 var maxDataIdRecord = context.YSP_Data.OrderByDescending(d => d.DataID).Select(d => d.ReceiveTime).FirstOrDefault();
-                // Example: newest at 10:00 with hours 6 gives rows after 04:00; on an empty table
-                // the anchor is DateTime.MinValue.
+                // Example: newest at 10:00 with hours 6 gives rows after 04:00; an empty table gives
+                // an empty list.
+                if (maxDataIdRecord == DateTime.MinValue)
+                    return new List<YSP_Data>();
                 var startTime = maxDataIdRecord.AddHours(-hours);
 
                 // Strictly later than the start, newest first.
@@ -56,6 +58,8 @@ namespace WindApi.DAL.LGMS.YouSePu
             {
                 // Anchored to the newest row's time, as in GetLastList.
                 var maxDataIdRecord = context.YSP_Data.OrderByDescending(d => d.DataID).Select(d => d.ReceiveTime).FirstOrDefault();
+                if (maxDataIdRecord == DateTime.MinValue)
+                    return 0;
                 var startTime = maxDataIdRecord.AddHours(-hours);
                 // Inclusive bound here, unlike GetLastList; returns 0 when no row matches.
                 return context.YSP_Data

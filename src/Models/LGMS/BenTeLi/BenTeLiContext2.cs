@@ -2,9 +2,10 @@ namespace WindApi.Models.LGMS.BenTeLi
 {
     using System;
     using System.Data.Entity;
+    using System.Data.Entity.Infrastructure;
     using System.ComponentModel.DataAnnotations.Schema;
     
-    public partial class BenTeLiContext2 : DbContext
+    public partial class BenTeLiContext2 : DbContext, IDbModelCacheKeyProvider
     {
         /// <summary>
         /// Table names fixed at construction and read once when the model is built.
@@ -37,9 +38,13 @@ namespace WindApi.Models.LGMS.BenTeLi
         public virtual DbSet<Trend> Trend { get; set; }
     
         /// <summary>
-        /// EF caches the built model per context type, so names given to later instances may not
-        /// take effect.
+        /// EF caches the built model under CacheKey, so each set of table names gets its own model.
         /// </summary>
+        public string CacheKey
+        {
+            get { return _trendTableName + "|" + _spectrumTableName + "|" + _timebaseTableName; }
+        }
+
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             // An empty string is treated like null and maps to the default Trend table.
