@@ -29,7 +29,7 @@ namespace WindApi.Controllers
         }
 
         public HttpResponseMessage GetDataTime(int queryId) {
-            var sql = new SQLiteHelper();
+            var sql = new SqlHelper();
             var list = sql.GetDataTime(queryId);
             var timeList = new List<string>();
             // list[0] is the start and list[1] the end. Steps one month at a time from the first day

@@ -21,7 +21,7 @@ namespace WindApi.WindCalc
         /// </summary>
         public Dictionary<string, List<DataPoint>> GetFittingData(int queryId, string x_param, string y_param, string turbineId)
         {
-            return FitPoints(new SQLiteHelper().GetTurbData(queryId, x_param, y_param, turbineId));
+            return FitPoints(new SqlHelper().GetTurbData(queryId, x_param, y_param, turbineId));
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace WindApi.WindCalc
             var result = new Dictionary<string, Dictionary<string, List<DataPoint>>>();
             foreach (var month in timeList.Split(','))
             {
-                result[month] = FitPoints(new SQLiteHelper().GetMultiTimeData(queryId, x_param, y_param, month, turbineId));
+                result[month] = FitPoints(new SqlHelper().GetMultiTimeData(queryId, x_param, y_param, month, turbineId));
             }
             return result;
         }

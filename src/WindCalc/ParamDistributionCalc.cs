@@ -17,7 +17,7 @@ namespace WindApi.WindCalc
         /// </summary>
         public List<DataPoint> GetParamDistributionData(DateTime startTime, DateTime endTime, string param, int bin, int turbineId)
         {
-            var values = new SQLiteHelper().GetParamDistributionData(startTime, endTime, param, turbineId)
+            var values = new SqlHelper().GetParamDistributionData(startTime, endTime, param, turbineId)
                 .Select(p => p.X_Data).Where(v => !double.IsNaN(v)).ToList();
             var result = new List<DataPoint>();
             if (values.Count == 0)

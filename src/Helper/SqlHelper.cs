@@ -13,7 +13,7 @@ namespace WindApi.Helper
     /// <summary>
     /// Reads chart data from the SQL Server source configured for each query.
     /// </summary>
-    public class SQLiteHelper
+    public class SqlHelper
     {
         /// <summary>
         /// 数据库读取特定风机块数据
