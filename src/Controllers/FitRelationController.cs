@@ -24,8 +24,8 @@ namespace WindApi.Controllers
             var pointDic = fittingCalc.GetFittingData(queryId, x_param, y_param, turbineId);
             // Serialised by hand so the Newtonsoft defaults shape the JSON, not the configured Web
             // API formatter.
-            var res2 = JsonConvert.SerializeObject(pointDic);
-            return new HttpResponseMessage { Content = new StringContent(res2, Encoding.UTF8, "application/json") };
+            var res = JsonConvert.SerializeObject(pointDic);
+            return new HttpResponseMessage { Content = new StringContent(res, Encoding.UTF8, "application/json") };
         }
 
         public HttpResponseMessage GetDataTime(int queryId) {
@@ -52,8 +52,8 @@ namespace WindApi.Controllers
         {
             var fittingCalc = new FittingCalc();
             var pointDic = fittingCalc.GetMultiTimeData(queryId, x_param, y_param, timeList, turbineId);
-            var res2 = JsonConvert.SerializeObject(pointDic);
-            return new HttpResponseMessage { Content = new StringContent(res2, Encoding.UTF8, "application/json") };
+            var res = JsonConvert.SerializeObject(pointDic);
+            return new HttpResponseMessage { Content = new StringContent(res, Encoding.UTF8, "application/json") };
         }
     }
 }

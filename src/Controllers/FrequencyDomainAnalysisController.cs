@@ -30,8 +30,8 @@ namespace WindApi.Controllers
             {
                 foreach (string tid in tids)
                 {
-                    List<DataPoint> point = new PSDCalc().GetPsdByTimeAndTurid(startTime, endTime, Convert.ToInt32(tid), blad);
-                    PSD_3D_Point data = new PSD_3D_Point { turbineId = Convert.ToInt32(tid), points = point };
+                    List<DataPoint> points = new PSDCalc().GetPsdByTimeAndTurid(startTime, endTime, Convert.ToInt32(tid), blad);
+                    PSD_3D_Point data = new PSD_3D_Point { turbineId = Convert.ToInt32(tid), points = points };
                     list.Add(data);
                 }
             }

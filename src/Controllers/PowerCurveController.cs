@@ -17,10 +17,10 @@ namespace WindApi.Controllers
             // The header goes in first because its returned id is written into every detail row
             // before that row is inserted. Each insert is a separate call, so a failure mid-loop
             // keeps the rows already written.
-            var PowerCurveId = new PowerCurve_DAL().InsertPowerCurve(powerCurveViewModel.powerCurve);
+            var powerCurveId = new PowerCurve_DAL().InsertPowerCurve(powerCurveViewModel.powerCurve);
             foreach (var item in powerCurveViewModel.powerCurveDetails)
             {
-                item.PowerCurveId = PowerCurveId;
+                item.PowerCurveId = powerCurveId;
                 new PowerCurve_DAL().InsertPowerCurveDetail(item);
             }
 

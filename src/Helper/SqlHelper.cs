@@ -26,7 +26,7 @@ namespace WindApi.Helper
         public List<DataPoint> GetTurbData(int queryId,string x_param,string y_param,string turbineId)
         {
             // Looks up the stored query, then its data origin, to build the connection string.
-            List<DataPoint> resultBlockDuration = new List<DataPoint>();
+            List<DataPoint> resultData = new List<DataPoint>();
             DataQuery_DAL dalDQ = new DataQuery_DAL();
             Data_Query dataQueryEntity = dalDQ.GetDataQueryEntity(queryId);
             DataOrigin_DAL dalDO = new DataOrigin_DAL();
@@ -56,12 +56,12 @@ namespace WindApi.Helper
                                 X_Data = Convert.ToDouble(dr.ItemArray[0]),
                                 Y_Data = Convert.ToDouble(dr.ItemArray[1])
                             };
-                            resultBlockDuration.Add(dp);
+                            resultData.Add(dp);
                         }
                     }
                 }
             }
-            return (resultBlockDuration);
+            return (resultData);
         }
         /// <summary>
         /// 查询数据初始时间
@@ -70,7 +70,7 @@ namespace WindApi.Helper
         /// <returns>表数据初始时间string格式list</returns>
         public List<string> GetDataTime(int queryId)
         {
-            List<string> Time = new List<string>();
+            List<string> timeList = new List<string>();
             DataQuery_DAL dalDQ = new DataQuery_DAL();
             Data_Query dataQueryEntity = dalDQ.GetDataQueryEntity(queryId);
             DataOrigin_DAL dalDO = new DataOrigin_DAL();
@@ -93,13 +93,13 @@ namespace WindApi.Helper
                         foreach (DataRow dr in ds.Tables["table"].Rows)
                         {
                             // Returns exactly two strings, earliest then latest.
-                            Time.Add(dr.ItemArray[0].ToString());
-                            Time.Add(dr.ItemArray[1].ToString());
+                            timeList.Add(dr.ItemArray[0].ToString());
+                            timeList.Add(dr.ItemArray[1].ToString());
                         }
                     }
                 }
             }
-            return (Time);
+            return (timeList);
         }
         /// <summary>
         /// 选择日期后获取对应块数据
@@ -114,9 +114,9 @@ namespace WindApi.Helper
         {
             // Example: a time on the 1st of a month gives the whole month, from its first instant
             // up to, not including, midnight on the 1st of the next.
-            DateTime strartTime = Convert.ToDateTime(time);
+            DateTime startTime = Convert.ToDateTime(time);
             DateTime endTime = Convert.ToDateTime(time).AddMonths(1);
-            List<DataPoint> resultDate = new List<DataPoint>();
+            List<DataPoint> resultData = new List<DataPoint>();
             DataQuery_DAL dalDQ = new DataQuery_DAL();
             Data_Query dataQueryEntity = dalDQ.GetDataQueryEntity(queryId);
             DataOrigin_DAL dalDO = new DataOrigin_DAL();
@@ -129,7 +129,7 @@ namespace WindApi.Helper
                 string sqlString = "SELECT " + QuoteIdentifier(x_param) + "," + QuoteIdentifier(y_param) + " FROM (" + dataQueryEntity.QueryStatements + " AND  TStampOfMidPoint>=@startTime AND TStampOfMidPoint<@endTime and NodeID=@turbineId) AS  A  WHERE TStampOfMidPoint>=@startTime AND TStampOfMidPoint<@endTime AND NodeID=@turbineId";
                 using (SqlCommand command = new SqlCommand(sqlString, connection))
                 {
-                    command.Parameters.AddWithValue("@startTime", strartTime);
+                    command.Parameters.AddWithValue("@startTime", startTime);
                     command.Parameters.AddWithValue("@endTime", endTime);
                     command.Parameters.AddWithValue("@turbineId", (object)turbineId ?? DBNull.Value);
                     using (SqlDataAdapter da = new SqlDataAdapter())
@@ -146,12 +146,12 @@ namespace WindApi.Helper
                                 X_Data = Convert.ToDouble(dr.ItemArray[0]),
                                 Y_Data = Convert.ToDouble(dr.ItemArray[1])
                             };
-                            resultDate.Add(dp);
+                            resultData.Add(dp);
                         }
                     }
                 }
             }
-            return (resultDate);
+            return (resultData);
         }
 
         /// <summary>
@@ -166,9 +166,9 @@ namespace WindApi.Helper
         public List<DataPoint> GetScmData(int queryId, string x_param, string y_param, string time, string turbineId)
         {
             // Same month window as GetMultiTimeData.
-            DateTime strartTime = Convert.ToDateTime(time);
+            DateTime startTime = Convert.ToDateTime(time);
             DateTime endTime = Convert.ToDateTime(time).AddMonths(1);
-            List<DataPoint> resultDate = new List<DataPoint>();
+            List<DataPoint> resultData = new List<DataPoint>();
             DataQuery_DAL dalDQ = new DataQuery_DAL();
             Data_Query dataQueryEntity = dalDQ.GetDataQueryEntity(queryId);
             DataOrigin_DAL dalDO = new DataOrigin_DAL();
@@ -181,7 +181,7 @@ namespace WindApi.Helper
                 string sqlString = "SELECT " + QuoteIdentifier(x_param) + "," + QuoteIdentifier(y_param) + " FROM (" + dataQueryEntity.QueryStatements + ") AS  A  WHERE TStampOfMidPoint>=@startTime AND TStampOfMidPoint<@endTime AND NodeID=@turbineId";
                 using (SqlCommand command = new SqlCommand(sqlString, connection))
                 {
-                    command.Parameters.AddWithValue("@startTime", strartTime);
+                    command.Parameters.AddWithValue("@startTime", startTime);
                     command.Parameters.AddWithValue("@endTime", endTime);
                     command.Parameters.AddWithValue("@turbineId", (object)turbineId ?? DBNull.Value);
                     using (SqlDataAdapter da = new SqlDataAdapter())
@@ -198,17 +198,17 @@ namespace WindApi.Helper
                                 X_Data = Convert.ToDouble(dr.ItemArray[0]),
                                 Y_Data = Convert.ToDouble(dr.ItemArray[1])
                             };
-                            resultDate.Add(dp);
+                            resultData.Add(dp);
                         }
                     }
                 }
             }
-            return (resultDate);
+            return (resultData);
         }
         /// <summary>
         /// 参数分布曲线
         /// </summary>
-        public List<DataPoint> GetParamDistributionData(DateTime stratTime,DateTime endTime,string field,int turbineId)
+        public List<DataPoint> GetParamDistributionData(DateTime startTime,DateTime endTime,string field,int turbineId)
         {
             // Field is bracket-quoted; turbineId is an int, so it can be concatenated directly.
             string quotedField = QuoteIdentifier(field);
@@ -223,7 +223,7 @@ namespace WindApi.Helper
             {
                 using (SqlCommand command=new SqlCommand(queryString,connection))
                 {
-                    command.Parameters.AddWithValue("@startTime", stratTime);
+                    command.Parameters.AddWithValue("@startTime", startTime);
                     command.Parameters.AddWithValue("@endTime", endTime);
                     using (SqlDataAdapter adapter=new SqlDataAdapter())
                     {

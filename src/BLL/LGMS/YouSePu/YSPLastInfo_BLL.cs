@@ -51,7 +51,7 @@ namespace WindApi.BLL.LGMS.YouSePu
 
             List<YSP_Gas> gasList = new YSPGas_BLL().GetAll();
 
-            List<YSP_WarningCurrent> warnigList = new YSPLastInfo_BLL().GetCurrentStatus(deviceId);
+            List<YSP_WarningCurrent> warningList = new YSPLastInfo_BLL().GetCurrentStatus(deviceId);
             foreach (var gas in gasList)
             {
                 YSP_Info2 info2 = new YSP_Info2
@@ -71,7 +71,7 @@ namespace WindApi.BLL.LGMS.YouSePu
                         break;
                     }
                 }
-                foreach (var item in warnigList)
+                foreach (var item in warningList)
                 {
                     // Warnings link to a gas through their warning type's GasID. The first match
                     // wins, and a null state becomes false.
@@ -91,9 +91,9 @@ namespace WindApi.BLL.LGMS.YouSePu
             return new YSPConcn_DAL().GetConcnList(dataId,deviceId);
         }
 
-        public YSP_Data GetLastData(int? DevcieId) 
+        public YSP_Data GetLastData(int? deviceId) 
         {
-            return new YSPData_DAL().GetLast(DevcieId);
+            return new YSPData_DAL().GetLast(deviceId);
         }
     }
 }

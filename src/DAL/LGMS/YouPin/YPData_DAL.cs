@@ -27,12 +27,12 @@ namespace WindApi.DAL.LGMS.YouPin
 
                 // The window is anchored to the newest row's receive time, so old data still gives
                 // a full window.
-                var maxDataIdRecord = context.YP_Data.OrderByDescending(d => d.DataId).Select(d => d.ReceiveTime).FirstOrDefault();
+                var lastReceiveTime = context.YP_Data.OrderByDescending(d => d.DataId).Select(d => d.ReceiveTime).FirstOrDefault();
                 // Example: newest at 10:00 with hours 6 gives rows after 04:00; an empty table gives
                 // an empty list.
-                if (maxDataIdRecord == DateTime.MinValue)
+                if (lastReceiveTime == DateTime.MinValue)
                     return new List<YP_Data>();
-                var startTime = maxDataIdRecord.AddHours(-hours);
+                var startTime = lastReceiveTime.AddHours(-hours);
                 // Strictly later than the start, newest first.
                 return context.YP_Data.OrderByDescending(d => d.DataId).Where(d => d.ReceiveTime > startTime).ToList();
             }
@@ -52,10 +52,10 @@ namespace WindApi.DAL.LGMS.YouPin
         {
             using (var context = new YPContext())
             {
-                var maxDataIdRecord = context.YP_Data.OrderByDescending(d => d.DataId).Select(d => d.ReceiveTime).FirstOrDefault();
-                if (maxDataIdRecord == DateTime.MinValue)
+                var lastReceiveTime = context.YP_Data.OrderByDescending(d => d.DataId).Select(d => d.ReceiveTime).FirstOrDefault();
+                if (lastReceiveTime == DateTime.MinValue)
                     return 0;
-                var startTime = maxDataIdRecord.AddHours(-hours);
+                var startTime = lastReceiveTime.AddHours(-hours);
                 // Inclusive bound; returns 0 when nothing matches.
                 return context.YP_Data
                     .Where(d => d.ReceiveTime >= startTime)

@@ -8,7 +8,7 @@ namespace WindApi.DAL.LGMS.YouSePu
 {
     public class YSPData_DAL
     {
-        public YSP_Data GetLast(int? DevcieId)
+        public YSP_Data GetLast(int? deviceId)
         {
             using (var context = new YSPContext())
             {
@@ -31,12 +31,12 @@ namespace WindApi.DAL.LGMS.YouSePu
 
                 // The window is anchored to the newest row's receive time, not the clock, so a
                 // stalled analyser still yields its last hours of data.
-                var maxDataIdRecord = context.YSP_Data.OrderByDescending(d => d.DataID).Select(d => d.ReceiveTime).FirstOrDefault();
+                var lastReceiveTime = context.YSP_Data.OrderByDescending(d => d.DataID).Select(d => d.ReceiveTime).FirstOrDefault();
                 // Example: newest at 10:00 with hours 6 gives rows after 04:00; an empty table gives
                 // an empty list.
-                if (maxDataIdRecord == DateTime.MinValue)
+                if (lastReceiveTime == DateTime.MinValue)
                     return new List<YSP_Data>();
-                var startTime = maxDataIdRecord.AddHours(-hours);
+                var startTime = lastReceiveTime.AddHours(-hours);
 
                 // Strictly later than the start, newest first.
                 return context.YSP_Data.OrderByDescending(d => d.DataID).Where(d => d.ReceiveTime > startTime).ToList();
@@ -57,10 +57,10 @@ namespace WindApi.DAL.LGMS.YouSePu
             using (var context = new YSPContext())
             {
                 // Anchored to the newest row's time, as in GetLastList.
-                var maxDataIdRecord = context.YSP_Data.OrderByDescending(d => d.DataID).Select(d => d.ReceiveTime).FirstOrDefault();
-                if (maxDataIdRecord == DateTime.MinValue)
+                var lastReceiveTime = context.YSP_Data.OrderByDescending(d => d.DataID).Select(d => d.ReceiveTime).FirstOrDefault();
+                if (lastReceiveTime == DateTime.MinValue)
                     return 0;
-                var startTime = maxDataIdRecord.AddHours(-hours);
+                var startTime = lastReceiveTime.AddHours(-hours);
                 // Inclusive bound here, unlike GetLastList; returns 0 when no row matches.
                 return context.YSP_Data
                     .Where(d => d.ReceiveTime >= startTime)
