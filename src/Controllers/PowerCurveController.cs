@@ -11,7 +11,7 @@ namespace WindApi.Controllers
     {
 
 
-        [System.Web.Http.HttpGetAttribute]
+        [HttpGet]
         public void Create([FromUri]PowerCurveViewModel powerCurveViewModel)
         {
             // The header goes in first because its returned id is written into every detail row
@@ -26,8 +26,8 @@ namespace WindApi.Controllers
 
         }
 
-        [System.Web.Http.HttpGetAttribute]
-        [System.Web.Http.HttpPostAttribute]
+        [HttpGet]
+        [HttpPost]
         public HttpResponseMessage Get()
         {
             // Returns every stored power curve as JSON, to a GET or a POST.

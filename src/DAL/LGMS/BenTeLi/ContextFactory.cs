@@ -31,7 +31,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
         {
             // Skip(1) drops the table with the highest object_id and returns the next one; an
             // empty string when fewer than two match.
-            var table = context.Database.SqlQuery<BTL_DB_Table>("select * from sys.objects where type='U' and name like '%' + @prefix + '_%';", new SqlParameter("@prefix", (object)tableNamePrefix ?? "")).OrderByDescending(t => t.object_id).Skip(1).FirstOrDefault();
+            var table = context.Database.SqlQuery<BTL_DB_Table>("select * from sys.objects where type='U' and name like '%' + @prefix + '_%';", new SqlParameter("@prefix", tableNamePrefix ?? "")).OrderByDescending(t => t.object_id).Skip(1).FirstOrDefault();
             if (table != null)
                 return table.name;
             else

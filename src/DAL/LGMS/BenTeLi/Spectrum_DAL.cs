@@ -50,7 +50,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
         internal byte[] GetLastSampleData(string turbineName, string entityName)
         {
             // The entity id is looked up by turbine and point name with the argument 5.
-            string entityId = new DAL.LGMS.BenTeLi.BTLEntity_DAL().GetEntityId(turbineName, entityName, 5);
+            string entityId = new BTLEntity_DAL().GetEntityId(turbineName, entityName, 5);
 
             byte[] byteData = null;
 

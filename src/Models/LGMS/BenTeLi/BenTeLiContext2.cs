@@ -50,29 +50,29 @@ namespace WindApi.Models.LGMS.BenTeLi
             // An empty string is treated like null and maps to the default Trend table.
             if (!String.IsNullOrEmpty(_trendTableName))
             {
-                modelBuilder.Entity<WindApi.Models.LGMS.BenTeLi.Trend>().ToTable(_trendTableName);
+                modelBuilder.Entity<Trend>().ToTable(_trendTableName);
             }
             else
             {
-                modelBuilder.Entity<WindApi.Models.LGMS.BenTeLi.Trend>().ToTable("Trend");
+                modelBuilder.Entity<Trend>().ToTable("Trend");
             }  
             // Falls back to Spectrum when no name is given.
             if (!String.IsNullOrEmpty(_spectrumTableName))
             {
-                modelBuilder.Entity<WindApi.Models.LGMS.BenTeLi.Spectrum>().ToTable(_spectrumTableName);
+                modelBuilder.Entity<Spectrum>().ToTable(_spectrumTableName);
             }
             else
             {
-                modelBuilder.Entity<WindApi.Models.LGMS.BenTeLi.Spectrum>().ToTable("Spectrum");
+                modelBuilder.Entity<Spectrum>().ToTable("Spectrum");
             }
             // Falls back to Timebase when no name is given.
             if (!String.IsNullOrEmpty(_timebaseTableName))
             {
-                modelBuilder.Entity<WindApi.Models.LGMS.BenTeLi.Timebase>().ToTable(_timebaseTableName);
+                modelBuilder.Entity<Timebase>().ToTable(_timebaseTableName);
             }
             else
             {
-                modelBuilder.Entity<WindApi.Models.LGMS.BenTeLi.Timebase>().ToTable("Timebase");
+                modelBuilder.Entity<Timebase>().ToTable("Timebase");
             }
          }
     }

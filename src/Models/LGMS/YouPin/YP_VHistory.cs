@@ -15,7 +15,7 @@ namespace WindApi.Models.LGMS.YouPin
         public System.DateTime ReceiveTime { get; set; }
         [Key]
         [Column(Order = 1)]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int DataId { get; set; }
         /// <summary>
         /// Each reading is paired with its level id; either may be null when no value was recorded.
@@ -28,7 +28,7 @@ namespace WindApi.Models.LGMS.YouPin
         public Nullable<short> ViscosityLevelId { get; set; }
         [Key]
         [Column(Order = 2)]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int TurbineId { get; set; }
         [Key]
         [Column(Order = 3)]

@@ -15,7 +15,7 @@ namespace WindApi.Models.LGMS.YouPin
         public System.DateTime ReceiveTime { get; set; }
         [Key]
         [Column(Order = 1)]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int DataId { get; set; }
         /// <summary>
         /// Readings and their level ids are all nullable, so consumers must handle missing values.
@@ -28,7 +28,7 @@ namespace WindApi.Models.LGMS.YouPin
         public Nullable<short> ViscosityLevelId { get; set; }
         [Key]
         [Column(Order = 2)]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int TurbineId { get; set; }
         [Key]
         [Column(Order = 3)]

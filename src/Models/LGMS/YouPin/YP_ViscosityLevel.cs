@@ -9,7 +9,7 @@ namespace WindApi.Models.LGMS.YouPin
         /// Ids are supplied by the database rows, not generated on insert.
         /// </summary>
         [Key]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public short ViscosityLevelId { get; set; }
         /// <summary>
         /// Level name is required and at most 50 characters.

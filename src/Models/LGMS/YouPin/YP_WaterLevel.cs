@@ -9,7 +9,7 @@ namespace WindApi.Models.LGMS.YouPin
         /// Ids come from the data, not from database generation.
         /// </summary>
         [Key]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public short WaterLevelId { get; set; }
         /// <summary>
         /// Level name is required and at most 50 characters.
