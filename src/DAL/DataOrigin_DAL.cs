@@ -8,13 +8,12 @@ namespace WindApi.DAL
         /// <summary>
         /// Returns null when no origin has the id.
         /// </summary>
-        public DataOrigin GetDataOrigin(int QueryId)
+        public DataOrigin GetDataOrigin(int dataOriginId)
         {
             using (WindFramSystemContext context=new WindFramSystemContext())
             {
                // The parameter is matched against DataOrigin.Id.
-               DataOrigin result = context.DataOrigin.Where(t => t.Id == QueryId).FirstOrDefault();
-               return (result);
+               return context.DataOrigin.Where(t => t.Id == dataOriginId).FirstOrDefault();
             }
         }
     }

@@ -12,8 +12,7 @@ namespace WindApi.DAL
         {
             using (WindFramSystemContext context=new WindFramSystemContext())
             {
-                Data_Query dataQueryEntity = context.Data_Query.Where(t => t.Id == queryId).FirstOrDefault();
-                return (dataQueryEntity);
+                return context.Data_Query.Where(t => t.Id == queryId).FirstOrDefault();
             }
         }
     }

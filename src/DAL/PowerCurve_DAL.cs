@@ -16,7 +16,7 @@ namespace WindApi.DAL
                 context.Data_PowerCurve.Add(powerCurve);
                 context.SaveChanges();
                 // The returned Id lets detail rows refer to this curve.
-                return (powerCurve.Id);
+                return powerCurve.Id;
             }
        }
         /// <summary>
@@ -37,7 +37,7 @@ namespace WindApi.DAL
         {
             using (WindFramSystemContext context=new WindFramSystemContext())
             {
-                return (context.Data_PowerCurve.ToList());
+                return context.Data_PowerCurve.ToList();
             }
         }
     }

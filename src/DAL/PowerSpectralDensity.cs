@@ -15,8 +15,7 @@ namespace WindApi.DAL
             using (WindFramSystemContext context = new WindFramSystemContext())
             {
                 // Query runs and materialises before the context is disposed.
-                List<Data_PSD> psd = context.Data_PSD.Where(d => d.turbineId == turbineId && d.ts >= startTime && d.ts <= endTime).ToList();
-                return psd;
+                return context.Data_PSD.Where(d => d.turbineId == turbineId && d.ts >= startTime && d.ts <= endTime).ToList();
             }
         }
     }

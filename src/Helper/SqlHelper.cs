@@ -61,7 +61,7 @@ namespace WindApi.Helper
                     }
                 }
             }
-            return (resultData);
+            return resultData;
         }
         /// <summary>
         /// 查询数据初始时间
@@ -99,7 +99,7 @@ namespace WindApi.Helper
                     }
                 }
             }
-            return (timeList);
+            return timeList;
         }
         /// <summary>
         /// 选择日期后获取对应块数据
@@ -151,7 +151,7 @@ namespace WindApi.Helper
                     }
                 }
             }
-            return (resultData);
+            return resultData;
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace WindApi.Helper
                     }
                 }
             }
-            return (resultData);
+            return resultData;
         }
         /// <summary>
         /// 参数分布曲线

@@ -19,9 +19,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
 
                 // Keeps each spectrum whose sample_time equals the newest sample_time in Spectrum
                 // for the same entity_id.
-                var list = data.Where(t1 => t1.sample_time == context.Spectrum.Where(t2 => t2.entity_id == t1.entity_id).Max(t => t.sample_time)).ToList();
-
-                return list;
+                return data.Where(t1 => t1.sample_time == context.Spectrum.Where(t2 => t2.entity_id == t1.entity_id).Max(t => t.sample_time)).ToList();
             }
         }
 
@@ -35,9 +33,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
         {
             using (BenTeLiContext2 context = ContextFactory.CreateContext())
             {
-                var data = context.Spectrum.Where(t => t.entity_id == entityId).OrderByDescending(t => t.sample_time).FirstOrDefault();
-
-                return data;
+                return context.Spectrum.Where(t => t.entity_id == entityId).OrderByDescending(t => t.sample_time).FirstOrDefault();
             }
         }
 

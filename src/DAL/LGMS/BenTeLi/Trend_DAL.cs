@@ -28,8 +28,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
                 var list = ctx.Trend.Where(t=>entityIds.Contains(t.entity_id));
                 // Keeps, per entity, the rows whose sample_time equals that entity's latest time.
                 // Several rows sharing the latest time all come back.
-                var lastTrend = list.Where(t1 => t1.sample_time == list.Where(t2 => t2.entity_id == t1.entity_id).Max(t2 => t2.sample_time)).ToList();
-                return lastTrend;
+                return list.Where(t1 => t1.sample_time == list.Where(t2 => t2.entity_id == t1.entity_id).Max(t2 => t2.sample_time)).ToList();
             }
         }
 
@@ -43,8 +42,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
         {
             using (BenTeLiContext2 ctx = ContextFactory.CreateContext("trend_"+month))
             {
-                var trendList = ctx.Trend.Where(t => entityIds.Contains(t.entity_id)).ToList();
-                return trendList;
+                return ctx.Trend.Where(t => entityIds.Contains(t.entity_id)).ToList();
             }
         }
 
@@ -88,8 +86,7 @@ namespace WindApi.DAL.LGMS.BenTeLi
                 // The turbine name is bound as parameter {0}, not concatenated; null is sent as an
                 // empty string.
                 sqlBuilder.Append("{0}");
-                var trendList = ctx.Database.SqlQuery<TrendView>(sqlBuilder.ToString(), turbineName ?? string.Empty);
-                return trendList;
+                return ctx.Database.SqlQuery<TrendView>(sqlBuilder.ToString(), turbineName ?? string.Empty);
         }
 
     }

@@ -13,8 +13,7 @@ namespace WindApi.DAL.LGMS.YouSePu
             using (YSPContext context=new YSPContext())
             {
                 // Materialised with ToList before the context is disposed.
-                List<YSP_Concn> resultData = context.YSP_Concn.Where(c => c.DataId == dataId).ToList();
-                return (resultData);
+                return context.YSP_Concn.Where(c => c.DataId == dataId).ToList();
             }
         }
     }
