@@ -11,7 +11,7 @@ using WindApi.WindCalc;
 namespace WindApi.Controllers
 {
     /// <summary>
-    /// 步骤4:变频运行数据离群值检验
+    /// 变频运行数据离群值检验
     /// </summary>
     public class ScmController : ApiController
     {

@@ -10,7 +10,7 @@ using WindApi.ViewModels;
 namespace WindApi.WindCalc
 {
     /// <summary>
-    /// 步骤4:变频运行数据离群值检验
+    /// 变频运行数据离群值检验
     /// </summary>
     public class SCMCalc
     {
