@@ -29,8 +29,8 @@ namespace WindApi.Controllers
         }
 
         public HttpResponseMessage GetDataTime(int queryId) {
-            var sql = new SqlHelper();
-            var list = sql.GetDataTime(queryId);
+            var sqlHelper = new SqlHelper();
+            var list = sqlHelper.GetDataTime(queryId);
             var timeList = new List<string>();
             // list[0] is the start and list[1] the end. Steps one month at a time from the first day
             // of the start's month, e.g. 2019-11-20 to 2020-01-15 gives "2019-11", "2019-12",
